@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" Class="RssFeed_WebApp.Feed" %>
