@@ -1,0 +1,33 @@
+using System.Linq;
+using System.Text;
+using System.Xml.Linq;
+using Xunit;
+
+namespace RssFeed_WebApp.Tests {
+    public class FeedTests {
+        [Fact]
+        public void NoticiasGivesOneItemPerBlockWithTitleAndLink() {
+            XElement[] items = Portal.Feed("tag=noticias").Descendants("item").ToArray();
+
+            Assert.Equal(2, items.Length);
+            Assert.Equal("Gran regata en la bahía", (string)items[0].Element("title"));
+            Assert.Equal("http://www.summerportal.example/noticia_regata.php", (string)items[0].Element("link"));
+            Assert.Equal("Festival de música &amp; danza", (string)items[1].Element("title"));
+            Assert.Equal("El <b>domingo</b> cierra la temporada con más de diez bandas.", (string)items[1].Element("description"));
+        }
+
+        [Fact]
+        public void UnknownOrMissingTagGivesEmptyBody() {
+            Assert.Equal("", Portal.Request("tag=nada"));
+            Assert.Equal("", Portal.Request(""));
+        }
+
+        [Fact]
+        public void ReplaceCharactersTurnsListedEntitiesIntoCharactersThenEscapesAmpersands() {
+            StringBuilder sb = new StringBuilder("Caf&eacute; &amp; ba&ntilde;o &ndash; 20&deg; &copy;");
+
+            Assert.Equal("Café &#38;amp; baño - 20° &#38;copy;", HtmlKnacker.ReplaceCharacters(sb));
+            Assert.Equal("Caf&eacute; &amp; ba&ntilde;o &ndash; 20&deg; &copy;", sb.ToString());
+        }
+    }
+}
