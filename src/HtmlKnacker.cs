@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Text;
 using System.Net;
 using System.Web;
@@ -127,7 +128,7 @@ namespace RssFeed_WebApp {
             string page = "http://www.summerportal.example/agendafeed.html";
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(page), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(page)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -184,7 +185,7 @@ namespace RssFeed_WebApp {
             Uri pageUri = PageUri(pageName);
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(pageUri), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(pageUri)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -260,7 +261,7 @@ namespace RssFeed_WebApp {
 
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + page), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + page)), Encoding.GetEncoding("ISO-8859-1"));
 
             string type = "image";
 
@@ -278,7 +279,7 @@ namespace RssFeed_WebApp {
 
                 WebClient web2 = new WebClient();
                 HtmlDocument doc2 = new HtmlDocument();
-                doc2.Load(web2.OpenRead(url + path), Encoding.GetEncoding("ISO-8859-1"));
+                doc2.Load(new MemoryStream(web2.DownloadData(url + path)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlNodeCollection rows3 = doc2.DocumentNode.SelectNodes("//div[@class='carousel-clip-region']/ul");
                 HtmlNodeCollection titles = secNodes[i].SelectNodes(".//h1[@class='social_title']/a");
@@ -313,7 +314,7 @@ namespace RssFeed_WebApp {
             Uri pageUri = PageUri(pageName);
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(pageUri), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(pageUri)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -394,7 +395,7 @@ namespace RssFeed_WebApp {
                 }
             }
 
-            doc.Load(web.OpenRead(url + "agenda_doc/" + ws_Agenda_xml), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "agenda_doc/" + ws_Agenda_xml)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -434,7 +435,7 @@ namespace RssFeed_WebApp {
             // rows carry a thumbnail.
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "noticias_all.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "noticias_all.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -514,7 +515,7 @@ namespace RssFeed_WebApp {
                 }
             }
 
-            doc.Load(web.OpenRead(url + ws_Agenda_xml), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + ws_Agenda_xml)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -545,7 +546,7 @@ namespace RssFeed_WebApp {
                     HtmlAgilityPack.HtmlDocument doc2 = new HtmlAgilityPack.HtmlDocument();
                     // Each linked day costs one more request, made one after another on the same
                     // WebClient inside the loop.
-                    doc2.Load(web.OpenRead(url + links[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                    doc2.Load(new MemoryStream(web.DownloadData(url + links[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                     HtmlAgilityPack.HtmlNodeCollection node = doc2.DocumentNode.SelectNodes("//div[@id='box-a']");
 
@@ -614,7 +615,7 @@ namespace RssFeed_WebApp {
 
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + page), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + page)), Encoding.GetEncoding("ISO-8859-1"));
 
             string type = "galeria";
 
@@ -628,7 +629,7 @@ namespace RssFeed_WebApp {
                 // gallery and the loop moves on. A page that loads but lacks the expected title,
                 // text or thumbnails still throws.
                 try {
-                    doc2.Load(web2.OpenRead(url + path), Encoding.GetEncoding("ISO-8859-1"));
+                    doc2.Load(new MemoryStream(web2.DownloadData(url + path)), Encoding.GetEncoding("ISO-8859-1"));
                 } catch {
                     continue;
                 }
@@ -669,7 +670,7 @@ namespace RssFeed_WebApp {
         private static string SocialesCoberturaNoche() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "social_noche.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "social_noche.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -720,7 +721,7 @@ namespace RssFeed_WebApp {
         private static string SocialesCoberturaPlaya() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "social_dia.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "social_dia.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -773,7 +774,7 @@ namespace RssFeed_WebApp {
         private static string DeportesClinicaTenis() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "clinicas_tenis.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "clinicas_tenis.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -797,7 +798,7 @@ namespace RssFeed_WebApp {
 
                 HtmlAgilityPack.HtmlDocument doc2 = new HtmlAgilityPack.HtmlDocument();
                 // The detail page is named by the same href that becomes the item link.
-                doc2.Load(web.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                doc2.Load(new MemoryStream(web.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlAgilityPack.HtmlNodeCollection node = doc2.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -828,7 +829,7 @@ namespace RssFeed_WebApp {
         private static string DeportesKarts() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "karts.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "karts.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -851,7 +852,7 @@ namespace RssFeed_WebApp {
                 sb.AppendFormat(@"<link>{0}{1}</link>", url, titles[0].Attributes["href"].Value);
 
                 HtmlAgilityPack.HtmlDocument doc2 = new HtmlAgilityPack.HtmlDocument();
-                doc2.Load(web.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                doc2.Load(new MemoryStream(web.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlAgilityPack.HtmlNodeCollection node = doc2.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -884,7 +885,7 @@ namespace RssFeed_WebApp {
         private static string DeportesSurf() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "surf.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "surf.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -907,7 +908,7 @@ namespace RssFeed_WebApp {
                 sb.AppendFormat(@"<link>{0}{1}</link>", url, titles[0].Attributes["href"].Value);
 
                 HtmlAgilityPack.HtmlDocument doc2 = new HtmlAgilityPack.HtmlDocument();
-                doc2.Load(web.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                doc2.Load(new MemoryStream(web.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlAgilityPack.HtmlNodeCollection node = doc2.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -938,7 +939,7 @@ namespace RssFeed_WebApp {
         private static string DeportesAsiaLiga() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "asialiga.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "asialiga.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -961,7 +962,7 @@ namespace RssFeed_WebApp {
                 sb.AppendFormat(@"<link>{0}{1}</link>", url, titles[0].Attributes["href"].Value);
 
                 HtmlAgilityPack.HtmlDocument doc2 = new HtmlAgilityPack.HtmlDocument();
-                doc2.Load(web.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                doc2.Load(new MemoryStream(web.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlAgilityPack.HtmlNodeCollection node = doc2.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -992,7 +993,7 @@ namespace RssFeed_WebApp {
         private static string Deportes() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "deportes_all.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "deportes_all.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -1015,7 +1016,7 @@ namespace RssFeed_WebApp {
                 sb.AppendFormat(@"<link>{0}{1}</link>", url, titles[0].Attributes["href"].Value);
 
                 HtmlAgilityPack.HtmlDocument doc2 = new HtmlAgilityPack.HtmlDocument();
-                doc2.Load(web.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                doc2.Load(new MemoryStream(web.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlAgilityPack.HtmlNodeCollection node = doc2.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -1046,7 +1047,7 @@ namespace RssFeed_WebApp {
         private static string Noticias() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "noticias_all.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "noticias_all.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -1086,7 +1087,7 @@ namespace RssFeed_WebApp {
         private static string GastronomiaGuiaRestaurantes() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "guia_restaurantes.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "guia_restaurantes.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -1143,7 +1144,7 @@ namespace RssFeed_WebApp {
         private static string GastronomiaEnElCamino() {
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "en_el_camino.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "en_el_camino.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -1196,7 +1197,7 @@ namespace RssFeed_WebApp {
             string page = "http://www.summerportal.example/index.php";
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(page), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(page)), Encoding.GetEncoding("ISO-8859-1"));
 
             HtmlAgilityPack.HtmlNodeCollection core = doc.DocumentNode.SelectNodes("//ul[@class='central_ul']");
 
@@ -1206,7 +1207,7 @@ namespace RssFeed_WebApp {
 
             WebClient web2 = new WebClient();
             HtmlAgilityPack.HtmlDocument doc2 = new HtmlAgilityPack.HtmlDocument();
-            doc2.Load(web2.OpenRead(url + path), Encoding.GetEncoding("ISO-8859-1"));
+            doc2.Load(new MemoryStream(web2.DownloadData(url + path)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -1251,7 +1252,7 @@ namespace RssFeed_WebApp {
                     // Para cada división, hacemos el llamado a cada uno de los pedazos de cocina
                     HtmlDocument doc3 = new HtmlDocument();
                     // One request per remaining entry, made on web2.
-                    doc3.Load(web2.OpenRead(url + @elementsA[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                    doc3.Load(new MemoryStream(web2.DownloadData(url + @elementsA[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                     HtmlNodeCollection rows3 = doc3.DocumentNode.SelectNodes("//div[@id='recomendado']");
 
@@ -1296,7 +1297,7 @@ namespace RssFeed_WebApp {
             string page = "http://www.summerportal.example/index.php";
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(page), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(page)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -1336,7 +1337,7 @@ namespace RssFeed_WebApp {
             string page = "http://www.meteored.pe/getwid/YOUR_WIDGET_ID";
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(page), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(page)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -1401,7 +1402,7 @@ namespace RssFeed_WebApp {
             string page = "http://www.summerportal.example/index.php";
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + "index.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + "index.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             HtmlAgilityPack.HtmlNodeCollection titles = doc.DocumentNode.SelectNodes("//p[@class='varios_title']");
             HtmlAgilityPack.HtmlNodeCollection descriptions = doc.DocumentNode.SelectNodes("//p[@class='varios_text']");
@@ -1450,7 +1451,7 @@ namespace RssFeed_WebApp {
             string page = "http://www.summerportal.example/index.php";
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(page), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(page)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder sb = new StringBuilder();
             sb.Append(@"<?xml version=""1.0"" encoding=""UTF-8"" ?>");
@@ -1510,7 +1511,7 @@ namespace RssFeed_WebApp {
             string page = url + @"index.php";
             WebClient web = new WebClient();
             HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
-            doc.Load(web.OpenRead(url + @"index.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(web.DownloadData(url + @"index.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             HtmlAgilityPack.HtmlNodeCollection core = doc.DocumentNode.SelectNodes("//ul[@class='social_fotos']");
 
