@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Web;
 using System.Xml.Linq;
@@ -32,6 +33,10 @@ namespace RssFeed_WebApp.Tests {
 
         public static XDocument Feed(string query) {
             return XDocument.Parse(Request(query));
+        }
+
+        public static XElement[] Items(string query) {
+            return Feed(query).Descendants("item").ToArray();
         }
     }
 }
