@@ -4,7 +4,6 @@ using System.Linq;
 using System.Net;
 using System.Web;
 using System.Xml.Linq;
-using RssFeed_WebApp;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
