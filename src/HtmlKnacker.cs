@@ -366,11 +366,11 @@ namespace RssFeed_WebApp {
 
             // Capturamos el mes
             string ws_Agenda_mes = HttpContext.Current.Request.QueryString["mes"];
-            // The month parameter goes through Convert.ToInt16. A missing parameter converts to 0
-            // and keeps the default page. Non-numeric text throws FormatException, and a value
+            // The month parameter goes through Convert.ToInt16. A missing or empty parameter keeps
+            // the default page. Non-numeric text throws FormatException, and a value
             // outside the Int16 range throws OverflowException. Values 7 to 12 pass this check but
             // match no case below, so they also keep the January page.
-            if (Convert.ToInt16(ws_Agenda_mes) > 0 && Convert.ToInt16(ws_Agenda_mes) < 13) {
+            if (!String.IsNullOrEmpty(ws_Agenda_mes) && Convert.ToInt16(ws_Agenda_mes) > 0 && Convert.ToInt16(ws_Agenda_mes) < 13) {
                 // The switch compares the raw text, not the parsed number. So "01" passes the
                 // range check as 1, matches no case, and keeps the default page.
                 switch (ws_Agenda_mes) {
@@ -489,10 +489,10 @@ namespace RssFeed_WebApp {
 
             // Capturamos el mes
             string ws_Agenda_mes = HttpContext.Current.Request.QueryString["mes"];
-            // Same month rule as AgendaEventos. A missing value gives 0 and the default page, and
+            // Same month rule as AgendaEventos. A missing or empty value gives the default page, and
             // non-numeric text throws. Values 7 to 12, and padded forms such as "01", keep
             // "agenda.php".
-            if (Convert.ToInt16(ws_Agenda_mes) > 0 && Convert.ToInt16(ws_Agenda_mes) < 13) {
+            if (!String.IsNullOrEmpty(ws_Agenda_mes) && Convert.ToInt16(ws_Agenda_mes) > 0 && Convert.ToInt16(ws_Agenda_mes) < 13) {
                 switch (ws_Agenda_mes) {
                     case "1":
                         ws_Agenda_xml = "agenda.php";

@@ -45,10 +45,12 @@ namespace RssFeed_WebApp.Tests {
 
         [Theory]
         [InlineData("agenda", "", "agenda.php")]
+        [InlineData("agenda", "&mes=", "agenda.php")]
         [InlineData("agenda", "&mes=2", "agenda-febrero.php")]
         [InlineData("agenda", "&mes=13", "agenda.php")]
         [InlineData("agenda", "&mes=01", "agenda.php")]
         [InlineData("agenda-eventos", "", "agenda_doc/enero.htm")]
+        [InlineData("agenda-eventos", "&mes=", "agenda_doc/enero.htm")]
         [InlineData("agenda-eventos", "&mes=2", "agenda_doc/febrero.htm")]
         [InlineData("agenda-eventos", "&mes=13", "agenda_doc/enero.htm")]
         [InlineData("agenda-eventos", "&mes=01", "agenda_doc/enero.htm")]
