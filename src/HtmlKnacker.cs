@@ -219,7 +219,7 @@ namespace RssFeed_WebApp {
             HtmlNodeCollection images = rows[0].SelectNodes(".//img");
             for (int k = 0; k < images.Count; k++) {
                 sb.Append(@"<image>");
-                sb.AppendFormat("<url>{0}{1}</url>", url, @images[k].Attributes["src"].Value);
+                sb.AppendFormat("<url>{0}{1}</url>", url, images[k].Attributes["src"].Value);
                 sb.Append(@"</image>");
             }
             sb.Append(@"</item>");
@@ -295,7 +295,7 @@ namespace RssFeed_WebApp {
                     // items with nested image elements.
                     sb.AppendFormat("<item type={0}{1}{0}>", comillas, type);
                     sb.AppendFormat("<thumb>{0}{1}</thumb>", url, thumbs[j].Attributes["src"].Value);
-                    sb.AppendFormat("<path>{0}{1}</path>", url, (links3[j].Attributes["href"].Value));
+                    sb.AppendFormat("<path>{0}{1}</path>", url, links3[j].Attributes["href"].Value);
                     sb.AppendFormat("<title>{0}</title>", titles[0].InnerText);
                     sb.AppendFormat("<info><![CDATA[{0}]]></info>", infos[0].InnerHtml);
                     sb.Append("</item>");
@@ -344,7 +344,7 @@ namespace RssFeed_WebApp {
             HtmlNodeCollection images = rows[0].SelectNodes(".//img");
             for (int k = 0; k < images.Count; k++) {
                 sb.Append(@"<image>");
-                sb.AppendFormat("<url>{0}{1}</url>", url, @images[k].Attributes["src"].Value);
+                sb.AppendFormat("<url>{0}{1}</url>", url, images[k].Attributes["src"].Value);
                 sb.Append(@"</image>");
             }
             sb.Append(@"</item>");
@@ -1124,7 +1124,7 @@ namespace RssFeed_WebApp {
                 HtmlNodeCollection thumbs = rows[i].SelectNodes(".//img");
                 if (thumbs != null) {
                     sb.Append(@"<image>");
-                    sb.AppendFormat("<url>{0}{1}</url>", url, @thumbs[0].Attributes["src"].Value);
+                    sb.AppendFormat("<url>{0}{1}</url>", url, thumbs[0].Attributes["src"].Value);
                     sb.Append(@"</image>");
                 }
 
@@ -1252,7 +1252,7 @@ namespace RssFeed_WebApp {
                     // Para cada división, hacemos el llamado a cada uno de los pedazos de cocina
                     HtmlDocument doc3 = new HtmlDocument();
                     // One request per remaining entry, made on web2.
-                    doc3.Load(new MemoryStream(web2.DownloadData(url + @elementsA[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
+                    doc3.Load(new MemoryStream(web2.DownloadData(url + elementsA[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                     HtmlNodeCollection rows3 = doc3.DocumentNode.SelectNodes("//div[@id='recomendado']");
 
@@ -1261,12 +1261,12 @@ namespace RssFeed_WebApp {
 
                     sb.Append(@"<item>");
                     sb.AppendFormat("<title><![CDATA[{0}]]></title>", titles2[0].InnerHtml);
-                    sb.AppendFormat(@"<link>{0}{1}</link>", url, @elementsA[0].Attributes["href"].Value);
+                    sb.AppendFormat(@"<link>{0}{1}</link>", url, elementsA[0].Attributes["href"].Value);
                     
                     HtmlNodeCollection thumbs2 = lis[i].SelectNodes(".//dl[@class='nota-inf_dl']/dt/a/img");
                     // The listing thumbnail src is written as found, with no base address in
                     // front.
-                    sb.AppendFormat("<thumb>{0}</thumb>", @thumbs2[0].Attributes["src"].Value);
+                    sb.AppendFormat("<thumb>{0}</thumb>", thumbs2[0].Attributes["src"].Value);
 
                     StringBuilder sb3 = new StringBuilder();
                     // As for the first item, the first paragraph is skipped.
@@ -1362,7 +1362,7 @@ namespace RssFeed_WebApp {
             sb.Append(@"<image>");
             // Image src values from the widget are written as found, with no base address in
             // front.
-            sb.AppendFormat("<url>{0}</url>", @images[0].Attributes["src"].Value);
+            sb.AppendFormat("<url>{0}</url>", images[0].Attributes["src"].Value);
             sb.Append(@"</image>");
             sb.Append(@"</item>");
 
@@ -1375,17 +1375,17 @@ namespace RssFeed_WebApp {
             // and takes its second entry, so that table needs at least two images.
             images = tables[1].SelectNodes(".//tr/td/img");
             sb.Append(@"<image>");
-            sb.AppendFormat("<url>{0}</url>", @images[0].Attributes["src"].Value);
+            sb.AppendFormat("<url>{0}</url>", images[0].Attributes["src"].Value);
             sb.Append(@"</image>");
             sb.Append(@"</item>");
 
             // El fin de semana será...
             rows = tables[1].SelectNodes(".//tr/table/tr/td");
             sb.Append(@"<item>");
-            sb.AppendFormat("<title>{0}</title>", @rows[0].InnerText);
+            sb.AppendFormat("<title>{0}</title>", rows[0].InnerText);
             sb.AppendFormat("<description><![CDATA[{0}]]></description>", rows[1].InnerHtml);
             sb.Append(@"<image>");
-            sb.AppendFormat("<url>{0}</url>", @images[1].Attributes["src"].Value);
+            sb.AppendFormat("<url>{0}</url>", images[1].Attributes["src"].Value);
             sb.Append(@"</image>");
             sb.Append(@"</item>");
 
@@ -1490,7 +1490,7 @@ namespace RssFeed_WebApp {
 
                 HtmlNodeCollection images = coreA[i].SelectNodes(".//img");
                 sb.Append(@"<image>");
-                sb.AppendFormat("<url>{0}{1}</url>", url, @images[0].Attributes["src"].Value);
+                sb.AppendFormat("<url>{0}{1}</url>", url, images[0].Attributes["src"].Value);
                 sb.AppendFormat(@"<link>{0}{1}</link>", url, coreA[i].Attributes["href"].Value);
                 sb.Append(@"</image>");
 
