@@ -110,11 +110,7 @@ namespace RssFeed_WebApp {
 
             // Clean-up runs once, on the whole assembled feed, so every branch gets the same
             // entity handling. That includes link URLs and text inside CDATA sections.
-            StringBuilder newsb = new StringBuilder(sb.ToString());
-            sb.Length = 0;
-            sb.Append(ReplaceCharacters(newsb));
-
-            return sb.ToString();
+            return ReplaceCharacters(sb);
         }
 
         #region Private Methods
