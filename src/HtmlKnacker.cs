@@ -142,7 +142,6 @@ namespace RssFeed_WebApp {
             for (int k = 0; k < rows.Count; k++) {
                 sb.Append(@"<item>");
 
-                HtmlNodeCollection titles = rows[k].SelectNodes(".//h1");
                 sb.AppendFormat("<title>{0}</title>", String.Empty);
                 sb.AppendFormat(@"<description><![CDATA[{0}]]></description>", rows[k].InnerHtml);
 
@@ -404,8 +403,6 @@ namespace RssFeed_WebApp {
             sb.AppendFormat("<url>{0}images/logo-cybeno.png</url>", url);
             sb.AppendFormat(@"<link>{0}</link>", url);
             sb.Append(@"</image>");
-
-            HtmlNodeCollection titles = doc.DocumentNode.SelectNodes("//div[@id='box-a']/h2");
 
             HtmlNodeCollection rows = doc.DocumentNode.SelectNodes("//ul/li/dl");
             for (int i = 0; i < rows.Count; i++) {
@@ -1101,8 +1098,6 @@ namespace RssFeed_WebApp {
             for (int i = 0; i < rows.Count; i++) {
                 sb.Append(@"<item>");
 
-                HtmlNodeCollection divs = rows[i].SelectNodes(".//div[@class='camino_desc']");
-
                 HtmlNodeCollection titles = rows[i].SelectNodes(".//p[@class='titulo']");
                 sb.AppendFormat("<title>{0}</title>", titles[0].InnerText);
 
@@ -1157,8 +1152,6 @@ namespace RssFeed_WebApp {
             HtmlNodeCollection rows = doc.DocumentNode.SelectNodes("//div[@class='camino']");
             for (int i = 0; i < rows.Count; i++) {
                 sb.Append(@"<item>");
-
-                HtmlNodeCollection divs = rows[i].SelectNodes(".//div[@class='camino_desc']");
 
                 HtmlNodeCollection titles = rows[i].SelectNodes(".//p[@class='titulo']");
                 sb.AppendFormat("<title><![CDATA[{0}]]></title>", titles[0].InnerHtml);
@@ -1306,8 +1299,6 @@ namespace RssFeed_WebApp {
             HtmlAgilityPack.HtmlNodeCollection core = doc.DocumentNode.SelectNodes("//div[@id='secc_rep_mar']");
 
             HtmlNodeCollection font = core[0].SelectNodes(".//p/font");
-            HtmlNodeCollection titles = font[0].SelectNodes(".//tr/td/b/font");
-            HtmlNodeCollection descriptions = font[0].SelectNodes(".//tr/td/font");
 
             sb.Append(@"<item>");
             sb.AppendFormat("<description><![CDATA[{0}]]></description>", font[0].InnerHtml);
