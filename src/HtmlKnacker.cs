@@ -7,7 +7,7 @@ using HtmlAgilityPack;
 
 namespace RssFeed_WebApp {
     /// <summary>
-    /// Summary description for HtmlKnacker.
+    /// Scrapes the portal's pages into one RSS or photo component feed per tag.
     /// </summary>
     public class HtmlKnacker {
         private static string url = "http://www.summerportal.example/";
